@@ -1,0 +1,64 @@
+using ProjectMngmt.DAL;
+using Models = ProjectMngmt.Entities.Models;
+using ProjectMngmt.Entities.DTO;
+using System.Collections.Generic;
+
+namespace ProjectMngmt.BLL
+{
+    public class UserBL : IUserBL
+    {
+        private IUserDL _userDL;
+        public UserBL(IUserDL userDL)
+        {
+            _userDL = userDL;
+        }
+
+        public bool AddUser(Models.User user)
+        {
+            var User = new Users
+            {
+               Employee_ID = user.EmployeeID,
+               FirstName = user.FirstName,
+               LastName = user.LastName,
+               User_ID = user.UserID,
+               
+            };
+            return _userDL.AddUser(User);
+        }
+
+        public bool DeleteUser(int Id)
+        {
+            return _userDL.DeleteUser(Id);
+        }
+
+        public Models.User GetUserById(int Id)
+        {
+            var user =  _userDL.GetUserById(Id);
+            return new Models.User
+            {
+                UserID = user.User_ID,
+                EmployeeID = user.Employee_ID,
+                FirstName = user.FirstName,
+                LastName = user.LastName
+            };
+        }
+
+        public IList<Models.User> GetUsers()
+        {
+            var user = _userDL.GetUsers();
+            IList<Models.User> Users2 = new List<Models.User>();
+            foreach (var item in user)
+            {
+                Models.User u = new Models.User
+                {
+                    EmployeeID = item.Employee_ID,
+                    FirstName = item.FirstName,
+                    LastName = item.LastName,
+                    UserID = item.User_ID
+                };
+                Users2.Add(u);
+            }
+            return Users2;
+        }
+    }
+}
