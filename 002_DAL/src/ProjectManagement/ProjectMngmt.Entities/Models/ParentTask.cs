@@ -1,0 +1,8 @@
+namespace ProjectMngmt.Entities.Models
+{
+    public class ParentTask
+    {
+        public int ParentID { get; set; }
+        public string ParentName { get; set; }
+    }
+}
