@@ -16,5 +16,7 @@ namespace ProjectMngmt.DAL
         bool SaveParentTask(ParentTasks parent);
 
         IList<ParentTasks> GetParents();
+
+        bool DeleteTask(int id);
     }
 }

@@ -21,7 +21,7 @@ namespace ProjectMngmt.BLL
 
         public bool DeleteTask(int id)
         {
-            throw new NotSupportedException();
+            return _taskDL.DeleteTask(id);
         }
 
         public IList<Models.ParentTask> GetParentTask()

@@ -12,6 +12,14 @@ namespace ProjectMngmt.DAL
             _context = context;
         }
 
+        public bool DeleteTask(int id)
+        {
+            var result = GetTask(id);
+            _context.Tasks.Remove(result);
+            _context.SaveChanges();
+            return true;
+        }
+
         public IList<ParentTasks> GetParents()
         {
             var result = _context.ParentTasks.ToList();
