@@ -86,7 +86,8 @@ namespace ProjectMngmt.Tests
 
             using (var context = new ProjectContext())
             {
-                Assert.Equal((id, "Store"), (new TaskDL(context).LastTaskUpdate().Task_ID, new TaskDL(context).LastTaskUpdate().TaskDesc));
+                var last = new TaskDL(context).LastTaskUpdate();
+                Assert.Equal((id, "Store"), (last.Task_ID, last.TaskDesc));
             }
         }
     }
