@@ -34,8 +34,8 @@ namespace ProjectMngmt.BLL
                 ProjectName = project.Project,
                 ProjectID = project.Project_ID,
                 StartDate = project.StartDate,
-                ManagerID = manager.User_ID,
-                ManagerName = manager.FirstName + " " + manager.LastName
+                ManagerID = manager == null ? 0 : manager.User_ID,
+                ManagerName = manager == null ? null : manager.FirstName + " " + manager.LastName
             };
         }
 
@@ -59,8 +59,8 @@ namespace ProjectMngmt.BLL
                     ProjectName = item.Project,
                     ProjectID = item.Project_ID,
                     StartDate = item.StartDate,
-                    ManagerID = manager.User_ID,
-                    ManagerName = manager.FirstName + " " + manager.LastName,
+                    ManagerID = manager == null ? 0 : manager.User_ID,
+                    ManagerName = manager == null ? null : manager.FirstName + " " + manager.LastName,
                     NoOfTasks = count,
                     Status = item.Status
                 };
@@ -89,6 +89,10 @@ namespace ProjectMngmt.BLL
             }
 
             Users u = _userDL.GetUserById(project.ManagerID);
+            if (u == null)
+            {
+                return true;
+            }
             u.Project_ID = projectdto.Project_ID;
             return _userDL.AddUser(u);
         }

@@ -60,6 +60,23 @@ namespace ProjectMngmt.Tests
         }
 
         [Fact]
+        public void AProjectWhoseManagerWasDeleted_StillLists_LooksUp_AndSaves()
+        {
+            var managerId = AddUser("Ada", "Lovelace");
+            var id = SaveProject("Engine", managerId);
+            Host.Request((userBL, projectBL, taskBL) => userBL.DeleteUser(managerId));
+
+            var listed = Assert.Single(Host.Request((userBL, projectBL, taskBL) => projectBL.GetProjects()));
+            var project = Host.Request((userBL, projectBL, taskBL) => projectBL.GetProjectById(id));
+            Assert.Equal((id, 0, (string)null), (listed.ProjectID, listed.ManagerID, listed.ManagerName));
+            Assert.Equal((id, 0, (string)null), (project.ProjectID, project.ManagerID, project.ManagerName));
+
+            project.ProjectName = "Difference Engine";
+            Assert.True(Host.Request((userBL, projectBL, taskBL) => projectBL.SaveProject(project)));
+            Assert.Equal("Difference Engine", Host.Request((userBL, projectBL, taskBL) => projectBL.GetProjectById(id)).ProjectName);
+        }
+
+        [Fact]
         public void DeleteProject_RemovesOnlyThatProject()
         {
             var userId = AddUser("Ada", "Lovelace");
