@@ -7,7 +7,7 @@ namespace ProjectMngmt.DAL
     {
         public ProjectContext():base("name=ProjectManagement")
         {
-            Database.SetInitializer(new DropCreateDatabaseIfModelChanges<ProjectContext>());
+            Database.SetInitializer(new MigrateDatabaseToLatestVersion<ProjectContext, Migrations.Configuration>());
         }
         public DbSet<Users> Users { get; set; }
         public DbSet<Projects> Projects { get; set; }
