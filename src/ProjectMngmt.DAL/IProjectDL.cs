@@ -3,14 +3,17 @@ using System.Collections.Generic;
 
 namespace ProjectMngmt.DAL
 {
-    public interface IUserDL
+    public interface IProjectDL
     {
-        IList<Users> GetUsers();
+        IList<Projects> GetProjects();
 
-        bool AddUser(Users user);
+        bool UpdateProject(Projects project);
 
-        bool DeleteUser(int Id);
+        bool DeleteProject(int Id);
 
-        Users GetUserById(int Id);
+        Projects GetProjectById(int Id);
+
+        Projects LastProjectAdded();
     }
+
 }

@@ -3,17 +3,14 @@ using System.Collections.Generic;
 
 namespace ProjectMngmt.DAL
 {
-    public interface IProjectDL
+    public interface IUserDL
     {
-        IList<Projects> GetProjects();
+        IList<Users> GetUsers();
 
-        bool UpdateProject(Projects project);
+        bool AddUser(Users user);
 
-        bool DeleteProject(int Id);
+        bool DeleteUser(int Id);
 
-        Projects GetProjectById(int Id);
-
-        Projects LastProjectAdded();
+        Users GetUserById(int Id);
     }
-
 }
