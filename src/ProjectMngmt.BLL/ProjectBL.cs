@@ -42,17 +42,16 @@ namespace ProjectMngmt.BLL
         public IList<Project> GetProjects()
         {
             var projects = _projectDL.GetProjects();
-            var enumProjects = projects;
 
             var tasks = _taskDL.GetTasks();
             var users = _userDL.GetUsers();
 
-            IList<Project> users2 = new List<Project>();
-            foreach (var item in enumProjects)
+            IList<Project> projectList = new List<Project>();
+            foreach (var item in projects)
             {
                 var manager = users.SingleOrDefault(r => r.User_ID == item.ManagerID);
                 var count = tasks != null && tasks.Count > 0 ? tasks.Count(x => x.Project_ID == item.Project_ID) : 0;
-                Project user = new Project
+                Project project = new Project
                 {
                     EndDate = item.EndDate,
                     Priority = item.Priority,
@@ -64,9 +63,9 @@ namespace ProjectMngmt.BLL
                     NoOfTasks = count,
                     Status = item.Status
                 };
-                users2.Add(user);
+                projectList.Add(project);
             }
-            return users2;
+            return projectList;
         }
 
         public bool SaveProject(Project project)
@@ -88,13 +87,13 @@ namespace ProjectMngmt.BLL
                 projectdto = _projectDL.LastProjectAdded();
             }
 
-            Users u = _userDL.GetUserById(project.ManagerID);
-            if (u == null)
+            Users manager = _userDL.GetUserById(project.ManagerID);
+            if (manager == null)
             {
                 return true;
             }
-            u.Project_ID = projectdto.Project_ID;
-            return _userDL.AddUser(u);
+            manager.Project_ID = projectdto.Project_ID;
+            return _userDL.AddUser(manager);
         }
     }
 }
