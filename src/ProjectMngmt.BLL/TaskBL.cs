@@ -1,7 +1,6 @@
 using ProjectMngmt.DAL;
 using Models = ProjectMngmt.Entities.Models;
 using ProjectMngmt.Entities.DTO;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -26,18 +25,18 @@ namespace ProjectMngmt.BLL
 
         public IList<Models.ParentTask> GetParentTask()
         {
-            IList<ParentTasks> parTasks = _taskDL.GetParents();
-            IList<Models.ParentTask> parTask2s = new List<Models.ParentTask>();
-            foreach (var item in parTasks)
+            IList<ParentTasks> parents = _taskDL.GetParents();
+            IList<Models.ParentTask> parentList = new List<Models.ParentTask>();
+            foreach (var item in parents)
             {
-                Models.ParentTask task = new Models.ParentTask
+                Models.ParentTask parentTask = new Models.ParentTask
                 {
                     ParentID = item.Parent_ID,
                     ParentName = item.Parent_Task
                 };
-                parTask2s.Add(task);
+                parentList.Add(parentTask);
             }
-            return parTask2s;
+            return parentList;
         }
 
         public Models.Task GetTask(int id)
@@ -59,7 +58,7 @@ namespace ProjectMngmt.BLL
                 UserID = item.UserID,
                 UserName = user.FirstName + " " + user.LastName
             };
-            task.ProjectName = _projectDL.GetProjectById(int.Parse(task.ProjectID.ToString())).Project;
+            task.ProjectName = _projectDL.GetProjectById(task.ProjectID).Project;
             return task;
 
         }
@@ -68,7 +67,7 @@ namespace ProjectMngmt.BLL
         {
             var tasks = _taskDL.GetTasks();
             var parents = _taskDL.GetParents();
-            IList<Models.Task> tasks2 = new List<Models.Task>();
+            IList<Models.Task> taskList = new List<Models.Task>();
             foreach (var item in tasks)
             {
                 Models.Task task = new Models.Task
@@ -83,9 +82,9 @@ namespace ProjectMngmt.BLL
                     Status = item.Status,
                     ParentName = parents.SingleOrDefault(x => x.Parent_ID == item.Parent_ID) != null ? parents.SingleOrDefault(x => x.Parent_ID == item.Parent_ID).Parent_Task : null
                 };
-                tasks2.Add(task);
+                taskList.Add(task);
             }
-            return tasks2;
+            return taskList;
         }
 
         public bool SaveTask(Models.Task task)
@@ -100,7 +99,7 @@ namespace ProjectMngmt.BLL
                 Status = task.Status,
                 Task_ID = task.ID,
                 UserID = task.UserID,
-                Project_ID = Convert.ToInt32(task.ProjectID.ToString())
+                Project_ID = task.ProjectID
             };
             return _taskDL.SaveTasks(t);
         }
