@@ -15,7 +15,7 @@ namespace ProjectMngmt.BLL
 
         public bool AddUser(Models.User user)
         {
-            var User = new Users
+            var userdto = new Users
             {
                Employee_ID = user.EmployeeID,
                FirstName = user.FirstName,
@@ -23,7 +23,7 @@ namespace ProjectMngmt.BLL
                User_ID = user.UserID,
                
             };
-            return _userDL.AddUser(User);
+            return _userDL.AddUser(userdto);
         }
 
         public bool DeleteUser(int Id)
@@ -45,9 +45,9 @@ namespace ProjectMngmt.BLL
 
         public IList<Models.User> GetUsers()
         {
-            var user = _userDL.GetUsers();
-            IList<Models.User> Users2 = new List<Models.User>();
-            foreach (var item in user)
+            var users = _userDL.GetUsers();
+            IList<Models.User> userList = new List<Models.User>();
+            foreach (var item in users)
             {
                 Models.User u = new Models.User
                 {
@@ -56,9 +56,9 @@ namespace ProjectMngmt.BLL
                     LastName = item.LastName,
                     UserID = item.User_ID
                 };
-                Users2.Add(u);
+                userList.Add(u);
             }
-            return Users2;
+            return userList;
         }
     }
 }
