@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-using P = ProjectMngmt.Entities.DTO;
+using DTO = ProjectMngmt.Entities.DTO;
 
 namespace ProjectMngmt.BLL
 {
     public interface IProjectBL
     {
-        IList<P.Project> GetProjects();
-        bool SaveProject(P.Project project);
+        IList<DTO.Project> GetProjects();
+        bool SaveProject(DTO.Project project);
         bool DeleteProject(int Id);
-        P.Project GetProjectById(int Id);
+        DTO.Project GetProjectById(int Id);
     }
 }

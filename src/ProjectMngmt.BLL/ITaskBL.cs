@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ProjectMngmt.Entities;
 using Models = ProjectMngmt.Entities.Models;
 
 namespace ProjectMngmt.BLL
@@ -9,8 +8,8 @@ namespace ProjectMngmt.BLL
         IList<Models.Task> GetTasks();
         Models.Task GetTask(int id);
         bool SaveTask(Models.Task task);
-        bool SaveParentTask(Entities.Models.ParentTask parentTask);
+        bool SaveParentTask(Models.ParentTask parentTask);
         bool DeleteTask(int id);
-        IList<Entities.Models.ParentTask> GetParentTask();
+        IList<Models.ParentTask> GetParentTask();
     }
 }
